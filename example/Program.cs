@@ -1,0 +1,35 @@
+// The start: does the host's part for one job folder, as the Solver Manager would.
+// Usage: dotnet run --project example -- JOBDIR [SETTINGS.xml]
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Melmedex.JobManager;
+using Melmedex.SolverManager.Proxies.RestartWBLSDYNA;
+using Melmedex.SolverManager.ServerLib;
+
+static class Program
+{
+    static int Main(string[] args)
+    {
+        if (args.Length == 0)
+        {
+            Console.Error.WriteLine("usage: dotnet run --project example -- JOBDIR [SETTINGS.xml]");
+            return 1;
+        }
+        var proxy = new RestartLSDYNAProxy();
+        proxy.Load(new SMCAERep());
+        var caps = proxy.Capabilities;
+        Console.WriteLine(proxy.Name);
+        Console.WriteLine($"capabilities: {caps.Dimension} {caps.Domain} {caps.InData} {caps.OutData} {caps.Physics}");
+        PrintFiles("sent to the solve", args[0], proxy.InputFiles);
+        PrintFiles("brought back", args[0], proxy.OutputFiles);
+        return 0;
+    }
+
+    static void PrintFiles(string what, string jobDir, List<JobFileInfo> patterns)
+    {
+        foreach (var pattern in patterns)
+            foreach (var path in Directory.GetFiles(jobDir, pattern.FileName))
+                Console.WriteLine($"{what}: {Path.GetFileName(path)}");
+    }
+}
