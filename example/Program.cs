@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml.Serialization;
 using Melmedex.JobManager;
 using Melmedex.SolverManager.Proxies.RestartWBLSDYNA;
 using Melmedex.SolverManager.ServerLib;
@@ -23,6 +24,18 @@ static class Program
         Console.WriteLine($"capabilities: {caps.Dimension} {caps.Domain} {caps.InData} {caps.OutData} {caps.Physics}");
         PrintFiles("sent to the solve", args[0], proxy.InputFiles);
         PrintFiles("brought back", args[0], proxy.OutputFiles);
+
+        var settings = new RestartLSDYNASolverSettings();
+        if (args.Length > 1)
+            using (var file = File.OpenRead(args[1]))
+                settings = (RestartLSDYNASolverSettings)new XmlSerializer(typeof(RestartLSDYNASolverSettings)).Deserialize(file);
+        foreach (var property in typeof(RestartLSDYNASolverSettings).GetProperties())
+        {
+            if (settings.GetType(property.Name) == PropertyItemStyles.PROPERTY_ITEM_STYLE_IS_HIDDEN)
+                continue;
+            Console.WriteLine($"{property.Name}: {settings.GetDisplayString(property.Name)}"
+                + (settings.IsValid(property.Name) ? "" : " (invalid value)"));
+        }
         return 0;
     }
 

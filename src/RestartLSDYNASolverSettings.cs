@@ -134,6 +134,7 @@ namespace Melmedex.SolverManager.Proxies.RestartWBLSDYNA
             }
             set
             {
+                this.currentStepNumber = value;
             }
         }
 
@@ -154,6 +155,7 @@ namespace Melmedex.SolverManager.Proxies.RestartWBLSDYNA
             }
             set
             {
+                this.numberOfSteps = value;
             }
         }
 
@@ -174,6 +176,7 @@ namespace Melmedex.SolverManager.Proxies.RestartWBLSDYNA
             }
             set
             {
+                this.stepEndTime = value;
             }
         }
 
