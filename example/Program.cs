@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
+using Melmedex.Core.DataSpecs;
 using Melmedex.JobManager;
 using Melmedex.SolverManager.Proxies.RestartWBLSDYNA;
 using Melmedex.SolverManager.ServerLib;
@@ -33,7 +34,9 @@ static class Program
         {
             if (settings.GetType(property.Name) == PropertyItemStyles.PROPERTY_ITEM_STYLE_IS_HIDDEN)
                 continue;
-            Console.WriteLine($"{property.Name}: {settings.GetDisplayString(property.Name)}"
+            var spec = (SpecAttribute)Attribute.GetCustomAttribute(property, typeof(SpecAttribute));
+            Console.WriteLine($"{settings.GetLocalizedString(spec.Group)} / {settings.GetLocalizedString(spec.Label)}: "
+                + settings.GetDisplayString(property.Name)
                 + (settings.IsValid(property.Name) ? "" : " (invalid value)"));
         }
         return 0;

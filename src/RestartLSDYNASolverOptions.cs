@@ -17,7 +17,7 @@ namespace Melmedex.SolverManager.Proxies.RestartWBLSDYNA
         /// <returns></returns>
         public override string GetLocalizedString(string id)
         {
-            throw new System.NotImplementedException();
+            return RestartLSDYNASolverSettings.Strings.GetString(id);
         }
 
         /// <summary>

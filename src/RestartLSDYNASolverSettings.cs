@@ -1,4 +1,5 @@
 using System;
+using System.Resources;
 using System.Xml.Serialization;
 
 using Melmedex.Core.Util;
@@ -54,8 +55,14 @@ namespace Melmedex.SolverManager.Proxies.RestartWBLSDYNA
         /// <returns></returns>
         public override string GetLocalizedString(string id)
         {
-            throw new System.NotImplementedException();
+            return Strings.GetString(id);
         }
+
+        /// <summary>
+        /// The labels of the settings and options, held in RestartLSDYNAStrings.resx.
+        /// </summary>
+        internal static readonly ResourceManager Strings = new ResourceManager(
+            "Melmedex.SolverManager.Proxies.RestartWBLSDYNA.RestartLSDYNAStrings", typeof(RestartLSDYNASolverSettings).Assembly);
 
         /// <summary>
         /// Get the predefined strings of the property.

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Xml.Serialization;
+using Melmedex.Core.DataSpecs;
 using Melmedex.SolverManager.Proxies.RestartWBLSDYNA;
 using Melmedex.SolverManager.ServerLib;
 using Xunit;
@@ -38,5 +40,19 @@ public class SettingsTests
             Assert.Equal(PropertyItemStyles.PROPERTY_ITEM_STYLE_IS_MANUAL_CONTENT, settings.GetType(name));
         Assert.Equal(PropertyItemStyles.PROPERTY_ITEM_STYLE_IS_HIDDEN, settings.GetType("numberOfSteps"));
         Assert.Equal(PropertyItemStyles.PROPERTY_ITEM_STYLE_IS_HIDDEN, settings.GetType("Other"));
+    }
+
+    [Fact]
+    public void StepPropertiesAreLabelledThroughTheirSpec()
+    {
+        var settings = new RestartLSDYNASolverSettings();
+        foreach (var (name, label) in new[] { ("CurrentStepNumber", "Current Step Number"),
+            ("NumberOfSteps", "Number of Steps"), ("StepEndTime", "Step End Time") })
+        {
+            var spec = (SpecAttribute)Attribute.GetCustomAttribute(
+                typeof(RestartLSDYNASolverSettings).GetProperty(name), typeof(SpecAttribute));
+            Assert.Equal("Step Controls", settings.GetLocalizedString(spec.Group));
+            Assert.Equal(label, settings.GetLocalizedString(spec.Label));
+        }
     }
 }
