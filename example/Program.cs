@@ -1,4 +1,4 @@
-// The start: does the host's part for one job folder, as the Solver Manager would.
+// Example host: loads the proxy for one job folder and its settings, as the Solver Manager would.
 // Usage: dotnet run --project example -- JOBDIR [SETTINGS.xml]
 using System;
 using System.Collections.Generic;
